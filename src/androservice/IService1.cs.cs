@@ -238,7 +238,7 @@ namespace androservice
         void vInsertTabPaymentSuspense(ttab_paymentsuspense tsus);
 
         [OperationContract]
-        List<trps> ltranrps(string emp_cd, DateTime dttrxn);
+        List<VisitSchedule> ltranrps(string emp_cd, DateTime dttrxn);
 
         [OperationContract]
         List<ttablet_profile> lttablet_profile(string imei);
