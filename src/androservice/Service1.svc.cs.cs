@@ -15,11 +15,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<trps_display> lst = new List<trps_display>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTablettrps_display(arr, ref rs);
                 while (rs.Read())
                 {
@@ -47,11 +47,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             string sVersion = "";
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTabletttablet_profile(arr, ref rs);
                 while (rs.Read())
                 {
@@ -90,11 +90,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tcolltarget_branch> lst = new List<tcolltarget_branch>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetCollTargetBranch(arr, ref rs);
                 while (rs.Read())
                 {
@@ -116,12 +116,12 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tsalestargetsalespoint> lst = new List<tsalestargetsalespoint>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
-            arr.Add(new cArrayList("@speriod", speriod));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
+                arr.Add(new cArrayList("@speriod", speriod));
                 bll.vGetSalesTargetSalespoint(arr, ref rs);
                 while (rs.Read())
                 {
@@ -147,16 +147,16 @@ namespace androservice
         public void vInsertTabDosalesInvoice(ttab_dosalesinvoice tdi)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@inv_typ", tdi.inv_typ));
-            arr.Add(new cArrayList("@inv_no_tab", tdi.inv_no_tab));
-            arr.Add(new cArrayList("@cust_cd", tdi.cust_cd));
-            arr.Add(new cArrayList("@salesman_cd", tdi.salesman_cd));
-            arr.Add(new cArrayList("@so_cd", tdi.SalesOrderCode));
-            arr.Add(new cArrayList("@inv_dt", tdi.inv_dt));
-            arr.Add(new cArrayList("@due_dt", tdi.DueDate));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@inv_typ", tdi.inv_typ));
+                arr.Add(new cArrayList("@inv_no_tab", tdi.inv_no_tab));
+                arr.Add(new cArrayList("@cust_cd", tdi.cust_cd));
+                arr.Add(new cArrayList("@salesman_cd", tdi.salesman_cd));
+                arr.Add(new cArrayList("@so_cd", tdi.SalesOrderCode));
+                arr.Add(new cArrayList("@inv_dt", tdi.inv_dt));
+                arr.Add(new cArrayList("@due_dt", tdi.DueDate));
                 bll.vInsertTabDosalesInvoice(arr);
             }
             catch (Exception ex)
@@ -182,15 +182,15 @@ namespace androservice
         public void vInsertTabSalesorderDiscount(ttab_salesorder_discount tcod)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@disc_cd", tcod.disc_cd));
-            arr.Add(new cArrayList("@so_cd", tcod.so_cd));
-            arr.Add(new cArrayList("@item_cd", tcod.item_cd));
-            arr.Add(new cArrayList("@uom", tcod.uom));
-            arr.Add(new cArrayList("@qty", tcod.qty));
-            arr.Add(new cArrayList("@amt", tcod.amt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@disc_cd", tcod.disc_cd));
+                arr.Add(new cArrayList("@so_cd", tcod.so_cd));
+                arr.Add(new cArrayList("@item_cd", tcod.item_cd));
+                arr.Add(new cArrayList("@uom", tcod.uom));
+                arr.Add(new cArrayList("@qty", tcod.qty));
+                arr.Add(new cArrayList("@amt", tcod.amt));
                 bll.vInsertTabSalesorderDiscount(arr);
             }
             catch (Exception ex)
@@ -203,15 +203,15 @@ namespace androservice
         public void vInsertTabCanvasorderDiscount(ttab_canvasorder_discount tcod)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@disc_cd", tcod.disc_cd));
-            arr.Add(new cArrayList("@so_cd", tcod.so_cd));
-            arr.Add(new cArrayList("@item_cd", tcod.item_cd));
-            arr.Add(new cArrayList("@uom", tcod.uom));
-            arr.Add(new cArrayList("@qty", tcod.qty));
-            arr.Add(new cArrayList("@amt", tcod.amt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@disc_cd", tcod.disc_cd));
+                arr.Add(new cArrayList("@so_cd", tcod.so_cd));
+                arr.Add(new cArrayList("@item_cd", tcod.item_cd));
+                arr.Add(new cArrayList("@uom", tcod.uom));
+                arr.Add(new cArrayList("@qty", tcod.qty));
+                arr.Add(new cArrayList("@amt", tcod.amt));
                 bll.vInsertTabCanvasorderDiscount(arr);
             }
             catch (Exception ex)
@@ -319,12 +319,12 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_item> lst = new List<tmst_item>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@skiprow", skiprow));
-            arr.Add(new cArrayList("@takerow", takerow));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@skiprow", skiprow));
+                arr.Add(new cArrayList("@takerow", takerow));
                 bll.vTabGetMstItemByPaging(ref rs, arr);
                 while (rs.Read())
                 {
@@ -346,20 +346,20 @@ namespace androservice
         public string vInsertCanvasOrder(ttablet_canvasorder lcanvas)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@so_cd", lcanvas.so_cd));
-            arr.Add(new cArrayList("@so_dt", lcanvas.so_dt));
-            arr.Add(new cArrayList("@salesman_cd", lcanvas.salesman_cd));
-            arr.Add(new cArrayList("@cust_cd", lcanvas.cust_cd));
-            arr.Add(new cArrayList("@item_cd", lcanvas.item_cd));
-            arr.Add(new cArrayList("@qty", lcanvas.qty));
-            arr.Add(new cArrayList("@uom", lcanvas.uom));
-            arr.Add(new cArrayList("@unitprice", lcanvas.unitprice));
-            arr.Add(new cArrayList("@whs_cd", lcanvas.whs_cd));
-            arr.Add(new cArrayList("@bin_cd", lcanvas.bin_cd));
-            arr.Add(new cArrayList("@manual_no", lcanvas.manual_no));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@so_cd", lcanvas.so_cd));
+                arr.Add(new cArrayList("@so_dt", lcanvas.so_dt));
+                arr.Add(new cArrayList("@salesman_cd", lcanvas.salesman_cd));
+                arr.Add(new cArrayList("@cust_cd", lcanvas.cust_cd));
+                arr.Add(new cArrayList("@item_cd", lcanvas.item_cd));
+                arr.Add(new cArrayList("@qty", lcanvas.qty));
+                arr.Add(new cArrayList("@uom", lcanvas.uom));
+                arr.Add(new cArrayList("@unitprice", lcanvas.unitprice));
+                arr.Add(new cArrayList("@whs_cd", lcanvas.whs_cd));
+                arr.Add(new cArrayList("@bin_cd", lcanvas.bin_cd));
+                arr.Add(new cArrayList("@manual_no", lcanvas.manual_no));
                 bll.vInsertTtableCanvasorder(arr);
                 return lcanvas.so_cd;
             }
@@ -396,11 +396,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             double dCount = 0;
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabletMstStock(arr, ref rs);
                 while (rs.Read())
                 {
@@ -420,11 +420,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             double dCount = 0;
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabletMstCustomer(arr, ref rs);
                 while (rs.Read())
                 {
@@ -469,13 +469,13 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_customer> lst = new List<tmst_customer>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
-            arr.Add(new cArrayList("@skiprow", skiprow));
-            arr.Add(new cArrayList("@takerow", takerow));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
+                arr.Add(new cArrayList("@skiprow", skiprow));
+                arr.Add(new cArrayList("@takerow", takerow));
                 bll.vTabGetMstCustomerByPaging(arr, ref rs);
                 while (rs.Read())
                 {
@@ -501,13 +501,13 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_stock> lst = new List<tmst_stock>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
-            arr.Add(new cArrayList("@skiprow", skiprow));
-            arr.Add(new cArrayList("@takerow", takerow));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
+                arr.Add(new cArrayList("@skiprow", skiprow));
+                arr.Add(new cArrayList("@takerow", takerow));
                 bll.vTabGetMstStockByPaging(arr, ref rs);
                 while (rs.Read())
                 {
@@ -529,11 +529,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_van_stock> lst = new List<tmst_van_stock>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTabletMstVanStock(ref rs, arr);
                 while (rs.Read())
                 {
@@ -580,12 +580,12 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<trps_target> lst = new List<trps_target>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
-            arr.Add(new cArrayList("@dt", dt));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
+                arr.Add(new cArrayList("@dt", dt));
                 bll.vGetRpsTarget(arr, ref rs);
                 while (rs.Read())
                 {
@@ -608,11 +608,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_discount> lst = new List<tmst_discount>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabletMstDiscount(ref rs, arr);
                 while (rs.Read())
                 {
@@ -647,24 +647,24 @@ namespace androservice
         public void vInsertSalesOrder(tsalesorder lso)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@so_cd", lso.so_cd));
-            arr.Add(new cArrayList("@salesman_cd", lso.salesman_cd));
-            arr.Add(new cArrayList("@item_cd", lso.item_cd));
-            arr.Add(new cArrayList("@uom", lso.uom));
-            arr.Add(new cArrayList("@so_dt", lso.so_dt));
-            arr.Add(new cArrayList("@unitprice", lso.unitprice));
-            arr.Add(new cArrayList("@whs_cd", lso.whs_cd));
-            arr.Add(new cArrayList("@bin_cd", lso.bin_cd));
-            arr.Add(new cArrayList("@stock_amt", lso.stock_amt));
-            arr.Add(new cArrayList("@stock_cust", lso.stock_cust));
-            arr.Add(new cArrayList("@rdonoff", lso.rdonoff));
-            arr.Add(new cArrayList("@cust_cd", lso.cust_cd));
-            arr.Add(new cArrayList("@manual_no", lso.manual_no));
-            arr.Add(new cArrayList("@qty", lso.qty));
-            arr.Add(new cArrayList("@hasdiscount", lso.hasdiscount));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@so_cd", lso.so_cd));
+                arr.Add(new cArrayList("@salesman_cd", lso.salesman_cd));
+                arr.Add(new cArrayList("@item_cd", lso.item_cd));
+                arr.Add(new cArrayList("@uom", lso.uom));
+                arr.Add(new cArrayList("@so_dt", lso.so_dt));
+                arr.Add(new cArrayList("@unitprice", lso.unitprice));
+                arr.Add(new cArrayList("@whs_cd", lso.whs_cd));
+                arr.Add(new cArrayList("@bin_cd", lso.bin_cd));
+                arr.Add(new cArrayList("@stock_amt", lso.stock_amt));
+                arr.Add(new cArrayList("@stock_cust", lso.stock_cust));
+                arr.Add(new cArrayList("@rdonoff", lso.rdonoff));
+                arr.Add(new cArrayList("@cust_cd", lso.cust_cd));
+                arr.Add(new cArrayList("@manual_no", lso.manual_no));
+                arr.Add(new cArrayList("@qty", lso.qty));
+                arr.Add(new cArrayList("@hasdiscount", lso.hasdiscount));
                 bll.vInsertTabletSalesOrder(arr);
             }
             catch (Exception ex)
@@ -703,11 +703,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_item> lst = new List<tdiscount_item>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountItem(arr, ref rs);
                 while (rs.Read())
                 {
@@ -727,11 +727,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_freeitem> lst = new List<tdiscount_freeitem>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountFreeItem(arr, ref rs);
                 while (rs.Read())
                 {
@@ -751,11 +751,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_product> lst = new List<tdiscount_product>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountProduct(arr, ref rs);
                 while (rs.Read())
                 {
@@ -775,11 +775,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_employee> lst = new List<tmst_employee>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabletMstEmployee(ref rs, arr);
                 while (rs.Read())
                 {
@@ -824,20 +824,20 @@ namespace androservice
         public void vInsertPaymentReceipt(ttab_payment_receipt lpaymentreceipt)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_no", lpaymentreceipt.tab_no));
-            arr.Add(new cArrayList("@tab_dt", lpaymentreceipt.tab_dt));
-            arr.Add(new cArrayList("@cust_cd", lpaymentreceipt.cust_cd));
-            arr.Add(new cArrayList("@salesman_cd", lpaymentreceipt.salesman_cd));
-            arr.Add(new cArrayList("@payment_typ", lpaymentreceipt.payment_typ));
-            arr.Add(new cArrayList("@btcheq_no", lpaymentreceipt.btcheq_no));
-            arr.Add(new cArrayList("@acc_no", lpaymentreceipt.acc_no));
-            arr.Add(new cArrayList("@totamt", lpaymentreceipt.totamt));
-            arr.Add(new cArrayList("@inv_typ", lpaymentreceipt.inv_typ));
-            arr.Add(new cArrayList("@manual_no", lpaymentreceipt.manual_no));
-            arr.Add(new cArrayList("@due_dt", lpaymentreceipt.due_dt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_no", lpaymentreceipt.tab_no));
+                arr.Add(new cArrayList("@tab_dt", lpaymentreceipt.tab_dt));
+                arr.Add(new cArrayList("@cust_cd", lpaymentreceipt.cust_cd));
+                arr.Add(new cArrayList("@salesman_cd", lpaymentreceipt.salesman_cd));
+                arr.Add(new cArrayList("@payment_typ", lpaymentreceipt.payment_typ));
+                arr.Add(new cArrayList("@btcheq_no", lpaymentreceipt.btcheq_no));
+                arr.Add(new cArrayList("@acc_no", lpaymentreceipt.acc_no));
+                arr.Add(new cArrayList("@totamt", lpaymentreceipt.totamt));
+                arr.Add(new cArrayList("@inv_typ", lpaymentreceipt.inv_typ));
+                arr.Add(new cArrayList("@manual_no", lpaymentreceipt.manual_no));
+                arr.Add(new cArrayList("@due_dt", lpaymentreceipt.due_dt));
                 bll.vInsertTtabPaymentReceipt(arr);
             }
             catch (Exception ex)
@@ -851,11 +851,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdosales_invoice> lst = new List<tdosales_invoice>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetDosalesInvoice(ref rs, arr);
                 while (rs.Read())
                 {
@@ -885,14 +885,14 @@ namespace androservice
         public void vInsertPaymentReceiptDtl(ttab_paymentreceipt_dtl lpay)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_no", lpay.tab_no));
-            arr.Add(new cArrayList("@inv_no", lpay.inv_no));
-            arr.Add(new cArrayList("@amt", lpay.amt));
-            arr.Add(new cArrayList("@disc_amt", lpay.disc_amt));
-            arr.Add(new cArrayList("@disconepct", lpay.disconepct));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_no", lpay.tab_no));
+                arr.Add(new cArrayList("@inv_no", lpay.inv_no));
+                arr.Add(new cArrayList("@amt", lpay.amt));
+                arr.Add(new cArrayList("@disc_amt", lpay.disc_amt));
+                arr.Add(new cArrayList("@disconepct", lpay.disconepct));
                 bll.vInsertTabPaymentDtl(arr);
             }
             catch (Exception ex)
@@ -905,20 +905,20 @@ namespace androservice
         public void vInsertSalesReturn(ttab_salesreturn ltabsales)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tabreturn_no", ltabsales.tabreturn_no));
-            arr.Add(new cArrayList("@retur_typ", ltabsales.retur_typ));
-            arr.Add(new cArrayList("@salespointcd", ltabsales.salespointcd));
-            arr.Add(new cArrayList("@retur_dt", ltabsales.retur_dt));
-            arr.Add(new cArrayList("@cust_cd", ltabsales.cust_cd));
-            arr.Add(new cArrayList("@salesman_cd", ltabsales.salesman_cd));
-            arr.Add(new cArrayList("@totamt", ltabsales.totamt));
-            arr.Add(new cArrayList("@manual_no", ltabsales.manual_no));
-            arr.Add(new cArrayList("@custmanual_no", ltabsales.custmanual_no));
-            arr.Add(new cArrayList("@payment_no", ltabsales.payment_no));
-            arr.Add(new cArrayList("@remark", ltabsales.remark));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tabreturn_no", ltabsales.tabreturn_no));
+                arr.Add(new cArrayList("@retur_typ", ltabsales.retur_typ));
+                arr.Add(new cArrayList("@salespointcd", ltabsales.salespointcd));
+                arr.Add(new cArrayList("@retur_dt", ltabsales.retur_dt));
+                arr.Add(new cArrayList("@cust_cd", ltabsales.cust_cd));
+                arr.Add(new cArrayList("@salesman_cd", ltabsales.salesman_cd));
+                arr.Add(new cArrayList("@totamt", ltabsales.totamt));
+                arr.Add(new cArrayList("@manual_no", ltabsales.manual_no));
+                arr.Add(new cArrayList("@custmanual_no", ltabsales.custmanual_no));
+                arr.Add(new cArrayList("@payment_no", ltabsales.payment_no));
+                arr.Add(new cArrayList("@remark", ltabsales.remark));
                 bll.vInsertTTabSalesReturn(arr);
             }
             catch (Exception ex)
@@ -931,22 +931,22 @@ namespace androservice
         public void vInsertSalesReturnDtl(ttab_salesreturn_dtl ltabsalesdtl)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tabretur_no", ltabsalesdtl.tabretur_no));
-            arr.Add(new cArrayList("@salespointcd", ltabsalesdtl.salespointcd));
-            arr.Add(new cArrayList("@item_cd", ltabsalesdtl.item_cd));
-            arr.Add(new cArrayList("@qty", ltabsalesdtl.qty));
-            arr.Add(new cArrayList("@unitprice", ltabsalesdtl.unitprice));
-            arr.Add(new cArrayList("@subtotal", ltabsalesdtl.subtotal));
-            arr.Add(new cArrayList("@exp_dt", ltabsalesdtl.exp_dt));
-            arr.Add(new cArrayList("@condition", ltabsalesdtl.condition));
-            arr.Add(new cArrayList("@reason", ltabsalesdtl.reason));
-            arr.Add(new cArrayList("@whs_cd", ltabsalesdtl.whs_cd));
-            arr.Add(new cArrayList("@bin_cd", ltabsalesdtl.bin_cd));
-            arr.Add(new cArrayList("@custprice", ltabsalesdtl.custprice));
-            arr.Add(new cArrayList("@uom", ltabsalesdtl.uom));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tabretur_no", ltabsalesdtl.tabretur_no));
+                arr.Add(new cArrayList("@salespointcd", ltabsalesdtl.salespointcd));
+                arr.Add(new cArrayList("@item_cd", ltabsalesdtl.item_cd));
+                arr.Add(new cArrayList("@qty", ltabsalesdtl.qty));
+                arr.Add(new cArrayList("@unitprice", ltabsalesdtl.unitprice));
+                arr.Add(new cArrayList("@subtotal", ltabsalesdtl.subtotal));
+                arr.Add(new cArrayList("@exp_dt", ltabsalesdtl.exp_dt));
+                arr.Add(new cArrayList("@condition", ltabsalesdtl.condition));
+                arr.Add(new cArrayList("@reason", ltabsalesdtl.reason));
+                arr.Add(new cArrayList("@whs_cd", ltabsalesdtl.whs_cd));
+                arr.Add(new cArrayList("@bin_cd", ltabsalesdtl.bin_cd));
+                arr.Add(new cArrayList("@custprice", ltabsalesdtl.custprice));
+                arr.Add(new cArrayList("@uom", ltabsalesdtl.uom));
                 bll.vInsertTtabSalesReturnDtl(arr);
             }
             catch (Exception ex)
@@ -959,12 +959,12 @@ namespace androservice
         public void vInsertTabInternalTransferDtl(ttab_internaltransfer_dtl litd)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_trf_no", litd.tab_trf_no));
-            arr.Add(new cArrayList("@item_cd", litd.item_cd));
-            arr.Add(new cArrayList("@qty", litd.qty));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_trf_no", litd.tab_trf_no));
+                arr.Add(new cArrayList("@item_cd", litd.item_cd));
+                arr.Add(new cArrayList("@qty", litd.qty));
                 bll.vInsertTabInternalTransferDtl(arr);
             }
             catch (Exception ex)
@@ -977,18 +977,18 @@ namespace androservice
         public void vInsertTabInternalTransfer(ttab_internaltransfer ttrf)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_trf_no", ttrf.tab_trf_no));
-            arr.Add(new cArrayList("@trf_typ", ttrf.trf_typ));
-            arr.Add(new cArrayList("@trf_dt", ttrf.trf_dt));
-            arr.Add(new cArrayList("@whs_cd", ttrf.whs_cd));
-            arr.Add(new cArrayList("@bin_cd", ttrf.bin_cd));
-            arr.Add(new cArrayList("@vhc_cd", ttrf.vhc_cd));
-            arr.Add(new cArrayList("@bin_cd_vhc", ttrf.bin_cd_vhc));
-            arr.Add(new cArrayList("@salesman_cd", ttrf.salesman_cd));
-            arr.Add(new cArrayList("@manual_no", ttrf.manual_no));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_trf_no", ttrf.tab_trf_no));
+                arr.Add(new cArrayList("@trf_typ", ttrf.trf_typ));
+                arr.Add(new cArrayList("@trf_dt", ttrf.trf_dt));
+                arr.Add(new cArrayList("@whs_cd", ttrf.whs_cd));
+                arr.Add(new cArrayList("@bin_cd", ttrf.bin_cd));
+                arr.Add(new cArrayList("@vhc_cd", ttrf.vhc_cd));
+                arr.Add(new cArrayList("@bin_cd_vhc", ttrf.bin_cd_vhc));
+                arr.Add(new cArrayList("@salesman_cd", ttrf.salesman_cd));
+                arr.Add(new cArrayList("@manual_no", ttrf.manual_no));
                 bll.vInsertTabInternalTransfer(arr);
             }
             catch (Exception ex)
@@ -1025,11 +1025,11 @@ namespace androservice
         public void vUpdateTabDate(ttablet_profile ltab, string imei)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_dt", ltab.tab_dt));
-            arr.Add(new cArrayList("@imei", imei));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_dt", ltab.tab_dt));
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vUpdateTabDate(arr);
             }
             catch (Exception ex)
@@ -1042,13 +1042,13 @@ namespace androservice
         public void vUpdateTabMstCustomer(tmst_customer_upd lcust, string imei)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@cust_cd", lcust.cust_cd));
-            arr.Add(new cArrayList("@longitude", lcust.longitude));
-            arr.Add(new cArrayList("@latitude", lcust.latitude));
-            arr.Add(new cArrayList("@imei", imei));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@cust_cd", lcust.cust_cd));
+                arr.Add(new cArrayList("@longitude", lcust.longitude));
+                arr.Add(new cArrayList("@latitude", lcust.latitude));
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vUpdateTmstCustomer(arr);
             }
             catch (Exception ex)
@@ -1062,11 +1062,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_cusgrcd> lst = new List<tdiscount_cusgrcd>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountCusgrcd(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1086,11 +1086,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_customer> lst = new List<tdiscount_customer>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscoutnCustomer(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1110,11 +1110,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_custtype> lst = new List<tdiscount_custtype>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountCusttype(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1134,11 +1134,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_freeproduct> lst = new List<tdiscount_freeproduct>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountFreeProduct(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1158,11 +1158,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_formula> lst = new List<tdiscount_formula>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabDiscountFormula(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1189,12 +1189,12 @@ namespace androservice
         public void vInsertTabCanvasDiscCash(ttab_canvasdisccash tcash)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@so_cd", tcash.SalesOrderCode));
-            arr.Add(new cArrayList("@disc_cd", tcash.disc_cd));
-            arr.Add(new cArrayList("@amt", tcash.Amount));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@so_cd", tcash.SalesOrderCode));
+                arr.Add(new cArrayList("@disc_cd", tcash.disc_cd));
+                arr.Add(new cArrayList("@amt", tcash.Amount));
                 bll.vInsertTabCanvasDisccash(arr);
             }
             catch (Exception ex)
@@ -1207,13 +1207,13 @@ namespace androservice
         public void vInsertTabCanvasDiscItem(ttab_canvasdiscitem titem)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@so_cd", titem.SalesOrderCode));
-            arr.Add(new cArrayList("@disc_cd", titem.disc_cd));
-            arr.Add(new cArrayList("@item_cd", titem.item_cd));
-            arr.Add(new cArrayList("@qty", titem.Quantity));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@so_cd", titem.SalesOrderCode));
+                arr.Add(new cArrayList("@disc_cd", titem.disc_cd));
+                arr.Add(new cArrayList("@item_cd", titem.item_cd));
+                arr.Add(new cArrayList("@qty", titem.Quantity));
                 bll.vInsertTabCanvasDiscItem(arr);
             }
             catch (Exception ex)
@@ -1227,11 +1227,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tapprovalpattern> lst = new List<tapprovalpattern>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@doc_typ", doc_typ));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@doc_typ", doc_typ));
                 bll.vGettapprovalpattern(ref rs, arr);
                 while (rs.Read())
                 {
@@ -1254,11 +1254,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_warehouse> lst = new List<tmst_warehouse>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGettmst_warehouse(ref rs, arr);
                 while (rs.Read())
                 {
@@ -1302,13 +1302,13 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<salestargetsp> lst = new List<salestargetsp>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@period", period));
-            arr.Add(new cArrayList("@salespointcd", salespointcd));
-            arr.Add(new cArrayList("@salesman_cd", salesman_cd));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@period", period));
+                arr.Add(new cArrayList("@salespointcd", salespointcd));
+                arr.Add(new cArrayList("@salesman_cd", salesman_cd));
                 bll.vGetTabsalestargetsp(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1339,11 +1339,11 @@ namespace androservice
         public void vInsertTabPaymentSuspense(ttab_paymentsuspense tsus)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@tab_no", tsus.tab_no));
-            arr.Add(new cArrayList("@suspense_amt", tsus.suspense_amt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@tab_no", tsus.tab_no));
+                arr.Add(new cArrayList("@suspense_amt", tsus.suspense_amt));
                 bll.vInsertTabPaymentSuspense(arr);
             }
             catch (Exception ex)
@@ -1357,12 +1357,12 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<VisitSchedule> lst = new List<VisitSchedule>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@emp_cd", emp_cd));
-            arr.Add(new cArrayList("@dttrxn", dttrxn));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@emp_cd", emp_cd));
+                arr.Add(new cArrayList("@dttrxn", dttrxn));
                 bll.vTablettranrps(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1385,11 +1385,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<ttablet_profile> lst = new List<ttablet_profile>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTabletttablet_profile(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1423,11 +1423,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<ttargetcollectionNpayment> lst = new List<ttargetcollectionNpayment>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTablettargetcollectionNpayment(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1449,11 +1449,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdosales_invoice2> lst = new List<tdosales_invoice2>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGettDosales_Invoice2(ref rs, arr);
                 while (rs.Read())
                 {
@@ -1485,11 +1485,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tachievement_branch> lst = new List<tachievement_branch>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetAchievementBranch(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1511,11 +1511,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<titemsold_branch> lst = new List<titemsold_branch>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetItemSoldBranch(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1538,11 +1538,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tmst_reason> lst = new List<tmst_reason>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@reasn_typ", reasn_typ));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@reasn_typ", reasn_typ));
                 bll.vGetMstReason(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1564,11 +1564,11 @@ namespace androservice
         public void vInsertCheckinHist(ttab_checkinhist ttabchecking)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@cust_cd", ttabchecking.cust_cd));
-            arr.Add(new cArrayList("@visit_dt", ttabchecking.visit_dt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@cust_cd", ttabchecking.cust_cd));
+                arr.Add(new cArrayList("@visit_dt", ttabchecking.visit_dt));
                 bll.vInsertTtabcheckinhist(arr);
             }
             catch (Exception ex)
@@ -1582,11 +1582,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             bool bUpdate = false;
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vTabletttablet_profile(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1630,11 +1630,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tdiscount_excluded> lst = new List<tdiscount_excluded>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabTdiscountExcluded(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1657,11 +1657,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tadjustmentprice_customer> lst = new List<tadjustmentprice_customer>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabAdjustpriceCustomer(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1684,12 +1684,12 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tapprovalpattern_brn> lst = new List<tapprovalpattern_brn>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@sDocType", sDocType));
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@sDocType", sDocType));
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetApprovalPatternBranch(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1711,17 +1711,17 @@ namespace androservice
         public void VinsertCustomerVisit(ttab_customervisit ttabcustvisit)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@visit_cd", ttabcustvisit.visit_cd));
-            arr.Add(new cArrayList("@salesman_cd", ttabcustvisit.salesman_cd));
-            arr.Add(new cArrayList("@cust_cd", ttabcustvisit.cust_cd));
-            arr.Add(new cArrayList("@visit_dt", ttabcustvisit.visit_dt));
-            arr.Add(new cArrayList("@visit", ttabcustvisit.visit));
-            arr.Add(new cArrayList("@isRPS", ttabcustvisit.isRPS));
-            arr.Add(new cArrayList("@reason_cd", ttabcustvisit.reason_cd));
-            arr.Add(new cArrayList("@rps_dt", ttabcustvisit.rps_dt));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@visit_cd", ttabcustvisit.visit_cd));
+                arr.Add(new cArrayList("@salesman_cd", ttabcustvisit.salesman_cd));
+                arr.Add(new cArrayList("@cust_cd", ttabcustvisit.cust_cd));
+                arr.Add(new cArrayList("@visit_dt", ttabcustvisit.visit_dt));
+                arr.Add(new cArrayList("@visit", ttabcustvisit.visit));
+                arr.Add(new cArrayList("@isRPS", ttabcustvisit.isRPS));
+                arr.Add(new cArrayList("@reason_cd", ttabcustvisit.reason_cd));
+                arr.Add(new cArrayList("@rps_dt", ttabcustvisit.rps_dt));
                 bll.vInsertTabCustomerVisit(arr);
             }
             catch (Exception ex)
@@ -1734,18 +1734,18 @@ namespace androservice
         public void VinsertTabApproval(ttab_approval ttabapproval)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
-            arr.Add(new cArrayList("@salesman_cd", ttabapproval.salesman_cd));
-            arr.Add(new cArrayList("@phone_no", ttabapproval.phone_no));
-            arr.Add(new cArrayList("@spv_no", ttabapproval.spv_no));
-            arr.Add(new cArrayList("@trans_cd", ttabapproval.trans_cd));
-            arr.Add(new cArrayList("@app_dt", ttabapproval.app_dt));
-            arr.Add(new cArrayList("@token", ttabapproval.token));
-            arr.Add(new cArrayList("@is_send_to_spv", ttabapproval.is_send_to_spv));
-            arr.Add(new cArrayList("@app_status", ttabapproval.app_status));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
+                arr.Add(new cArrayList("@salesman_cd", ttabapproval.salesman_cd));
+                arr.Add(new cArrayList("@phone_no", ttabapproval.phone_no));
+                arr.Add(new cArrayList("@spv_no", ttabapproval.spv_no));
+                arr.Add(new cArrayList("@trans_cd", ttabapproval.trans_cd));
+                arr.Add(new cArrayList("@app_dt", ttabapproval.app_dt));
+                arr.Add(new cArrayList("@token", ttabapproval.token));
+                arr.Add(new cArrayList("@is_send_to_spv", ttabapproval.is_send_to_spv));
+                arr.Add(new cArrayList("@app_status", ttabapproval.app_status));
                 bll.vInsertTabApproval(arr);
             }
             catch (Exception ex)
@@ -1758,11 +1758,11 @@ namespace androservice
         public void vUpdateTabApprovalSPV(ttab_approval_spv_upd ttabapproval)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
-            arr.Add(new cArrayList("@is_send_to_spv", ttabapproval.is_send_to_spv));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
+                arr.Add(new cArrayList("@is_send_to_spv", ttabapproval.is_send_to_spv));
                 bll.vUpdateTabApprovalSPV(arr);
             }
             catch (Exception ex)
@@ -1775,11 +1775,11 @@ namespace androservice
         public void vUpdateTabApprovalStatus(ttab_approval_status_upd ttabapproval)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
-            arr.Add(new cArrayList("@app_status", ttabapproval.app_status));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@app_cd", ttabapproval.app_cd));
+                arr.Add(new cArrayList("@app_status", ttabapproval.app_status));
                 bll.vUpdateTabApprovalStatus(arr);
             }
             catch (Exception ex)
@@ -1815,11 +1815,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tadjustmentprice_custtype> lst = new List<tadjustmentprice_custtype>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetAdjustmentPriceCusttype(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1840,17 +1840,17 @@ namespace androservice
         public void vInsertTransactionInfo(ttab_transactioninfo ttrxn)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@doc_no", ttrxn.doc_no));
-            arr.Add(new cArrayList("@doc_typ", ttrxn.doc_typ));
-            arr.Add(new cArrayList("@salesman_cd", ttrxn.salesman_cd));
-            arr.Add(new cArrayList("@cust_cd", ttrxn.cust_cd));
-            arr.Add(new cArrayList("@latitude", ttrxn.latitude));
-            arr.Add(new cArrayList("@longitude", ttrxn.longitude));
-            arr.Add(new cArrayList("@checkin_option", ttrxn.checkin_option));
-            arr.Add(new cArrayList("@cust_phone", ttrxn.cust_phone));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@doc_no", ttrxn.doc_no));
+                arr.Add(new cArrayList("@doc_typ", ttrxn.doc_typ));
+                arr.Add(new cArrayList("@salesman_cd", ttrxn.salesman_cd));
+                arr.Add(new cArrayList("@cust_cd", ttrxn.cust_cd));
+                arr.Add(new cArrayList("@latitude", ttrxn.latitude));
+                arr.Add(new cArrayList("@longitude", ttrxn.longitude));
+                arr.Add(new cArrayList("@checkin_option", ttrxn.checkin_option));
+                arr.Add(new cArrayList("@cust_phone", ttrxn.cust_phone));
                 bll.vInserttabTransactionInfo(arr);
             }
             catch (Exception ex)
@@ -1864,11 +1864,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<ttab_control> lst = new List<ttab_control>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabControl(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1924,11 +1924,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<ttab_approval_control> lst = new List<ttab_approval_control>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@imei", imei));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@imei", imei));
                 bll.vGetTabApprovalControl(arr, ref rs);
                 while (rs.Read())
                 {
@@ -1951,15 +1951,15 @@ namespace androservice
         public void vInsertSmsOutbox(string sp, string sendTo, string msg, string doc_no, string token, string doc_typ)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@sp", sp));
-            arr.Add(new cArrayList("@sendTo", sendTo));
-            arr.Add(new cArrayList("@msg", msg));
-            arr.Add(new cArrayList("@doc_no", doc_no));
-            arr.Add(new cArrayList("@token", token));
-            arr.Add(new cArrayList("@doc_typ", doc_typ));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@sp", sp));
+                arr.Add(new cArrayList("@sendTo", sendTo));
+                arr.Add(new cArrayList("@msg", msg));
+                arr.Add(new cArrayList("@doc_no", doc_no));
+                arr.Add(new cArrayList("@token", token));
+                arr.Add(new cArrayList("@doc_typ", doc_typ));
                 bll.vInsertSmsOutbox(arr);
             }
             catch (Exception ex)
@@ -1972,11 +1972,11 @@ namespace androservice
         public void vUpdateSmsInbox(string ids, string sp)
         {
             TabletBusiness bll = new TabletBusiness();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@ids", ids));
-            arr.Add(new cArrayList("@sp", sp));
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@ids", ids));
+                arr.Add(new cArrayList("@sp", sp));
                 bll.vUpdateSmsInbox(arr);
             }
             catch (Exception ex)
@@ -1990,11 +1990,11 @@ namespace androservice
         {
             TabletBusiness bll = new TabletBusiness();
             List<tsms_inbox> lst = new List<tsms_inbox>();
-            List<cArrayList> arr = new List<cArrayList>();
-            arr.Add(new cArrayList("@sp", sp));
             SqlDataReader rs = null;
             try
             {
+                List<cArrayList> arr = new List<cArrayList>();
+                arr.Add(new cArrayList("@sp", sp));
                 bll.vGetSmsInbox(arr, ref rs);
                 while (rs.Read())
                 {
