@@ -66,7 +66,7 @@ public class DeviceTests : IDisposable
         p.tab_dt = new DateTime(2026, 12, 1, 8, 30, 0);
         svc.vUpdateTabDate(p, "T_IMEI1");
         Assert.Equal(new DateTime(2026, 12, 1, 8, 30, 0), svc.lttablet_profile("T_IMEI1").Single().tab_dt);
-        Assert.Equal(new DateTime(2026, 1, 1), Convert.ToDateTime(db.Scalar("select coalesce(tab_dt, '2026-01-01') from ttablet_profile where salesman_cd = 'T_S2'")));
+        Assert.Equal(DBNull.Value, db.Scalar("select tab_dt from ttablet_profile where salesman_cd = 'T_S2'"));
     }
 
     [Fact]

@@ -14,6 +14,7 @@ public class DiscountTests : IDisposable
     public DiscountTests()
     {
         db.Row("ttab_salesman_list", new { salesman_cd = "T_S1", imei = "T_IMEI1", salespoint_cd = "T_SP1" });
+        db.Row("ttab_salesman_list", new { salesman_cd = "T_S2", imei = "T_IMEI2", salespoint_cd = "T_SP2" });
         foreach (string sp in new[] { "1", "2" })
         {
             string d = "T_D" + sp;
