@@ -53,7 +53,7 @@ CREATE TABLE ttablet_profile (
   tab_dt DATETIME,
   sim_number VARCHAR(50),
   android_version VARCHAR(50),
-  is_update BOOLEAN
+  is_update BOOLEAN NOT NULL DEFAULT FALSE
 );
 CREATE TABLE ttab_control (
   salespoint_cd VARCHAR(50),
@@ -766,7 +766,8 @@ CREATE PROCEDURE sp_ttab_rps_display(IN imei VARCHAR(50))
   WHERE s.imei = imei GROUP BY r.emp_cd, r.sequenceno ORDER BY CAST(r.sequenceno AS UNSIGNED);
 
 CREATE PROCEDURE sp_ttab_tmst_customer_upd(IN cust_cd VARCHAR(50), IN longitude VARCHAR(50), IN latitude VARCHAR(50), IN imei VARCHAR(50))
-  UPDATE tmst_customer c SET c.longitude = longitude, c.latitude = latitude WHERE c.cust_cd = cust_cd;
+  UPDATE tmst_customer c JOIN ttab_salesman_list s ON s.salespoint_cd = c.salespointcd
+  SET c.longitude = longitude, c.latitude = latitude WHERE c.cust_cd = cust_cd AND s.imei = imei;
 
 -- Targets and achievement of the device's salesman
 CREATE PROCEDURE sp_tcolltarget_get(IN imei VARCHAR(50))

@@ -52,7 +52,7 @@ public class RouteTests : IDisposable
         trps_display r = rows[0];
         Assert.Equal(new[] { "T_C11", "T_C12", "T_C13", "T_C14", "T_C15", "T_C16", "T_C17" },
             new[] { r.cust_cd1, r.cust_cd2, r.cust_cd3, r.cust_cd4, r.cust_cd5, r.cust_cd6, r.cust_cd7 });
-        Assert.Equal(new[] { "", "", "T_C23", "", "", "", "" },
+        Assert.Equal(new[] { null, null, "T_C23", null, null, null, null },
             new[] { rows[1].cust_cd1, rows[1].cust_cd2, rows[1].cust_cd3, rows[1].cust_cd4, rows[1].cust_cd5, rows[1].cust_cd6, rows[1].cust_cd7 });
     }
 
@@ -77,8 +77,13 @@ public class RouteTests : IDisposable
         Assert.Equal(new object[] { "SO", "T_S1", "T_C1", "24.6", "46.7", "GPS", "555" },
             new[] { t["doc_typ"], t["salesman_cd"], t["cust_cd"], t["latitude"], t["longitude"], t["checkin_option"], t["cust_phone"] });
 
-        svc.vUpdateTabMstCustomer(new tmst_customer_upd("T_C1", "46.71", "24.61"), "T_IMEI1");
+        db.Row("ttab_salesman_list", new { salesman_cd = "T_S3", imei = "T_IMEI3", salespoint_cd = "T_SP2" });
+        svc.vUpdateTabMstCustomer(new tmst_customer_upd("T_C1", "9", "9"), "T_IMEI3");
+        svc.vUpdateTabMstCustomer(new tmst_customer_upd("T_C1", "9", "9"), "T_UNKNOWN");
         tmst_customer c = svc.lmstcustomer("T_IMEI1", 0, 10).Single();
+        Assert.Equal(new[] { "0", "0" }, new[] { c.longitude, c.latitude });
+        svc.vUpdateTabMstCustomer(new tmst_customer_upd("T_C1", "46.71", "24.61"), "T_IMEI1");
+        c = svc.lmstcustomer("T_IMEI1", 0, 10).Single();
         Assert.Equal(new[] { "46.71", "24.61" }, new[] { c.longitude, c.latitude });
     }
 
@@ -119,6 +124,21 @@ public class RouteTests : IDisposable
         db.Row("ttab_salesreturn", new { tabreturn_no = "T_RET1", salesman_cd = "T_S1", totamt = 40 });
 
         Assert.Equal(new[] { 1500.0, 500.5, 40.0 }, Sums(svc.lttargetcollectionNpayment("T_IMEI1").Single()));
+    }
+
+    [Fact]
+    public void UnsetDatesAndUpdateFlagGoOutAsTheirDefaults()
+    {
+        foreach (string table in new[] { "tdosales_invoice", "tdosales_invoice2" })
+            foreach (var received in new DateTime?[] { new DateTime(2026, 12, 2), null })
+                db.Row(table, new { inv_no = received == null ? "T_INV3" : "T_INV1", salesman_cd = "T_S1", inv_dt = new DateTime(2026, 12, 1),
+                    due_dt = new DateTime(2026, 12, 31), received_dt = received, isbooking = false });
+        db.Row("ttablet_profile", new { salesman_cd = "T_S1", emp_nm = "emp", salespointcd = "T_SP1" });
+
+        Assert.Equal(new[] { new DateTime(2026, 12, 2), DateTime.MinValue }, svc.ldosalesinvoice("T_IMEI1").OrderBy(x => x.inv_no).Select(x => x.received_dt));
+        Assert.Equal(new[] { new DateTime(2026, 12, 2), DateTime.MinValue }, svc.ltdosales_invoice2("T_IMEI1").OrderBy(x => x.inv_no).Select(x => x.received_dt));
+        Assert.Equal(DateTime.MinValue, svc.lttablet_profile("T_IMEI1").Single().tab_dt);
+        Assert.False(svc.bCheckUpdate("T_IMEI1"));
     }
 
     private static double[] Sums(ttargetcollectionNpayment t)

@@ -25,13 +25,13 @@ namespace androservice
                 {
                     lst.Add(new trps_display(rs["emp_cd"].ToString(),
                         rs["sequenceno"].ToString(),
-                        rs["cust_cd1"].ToString(),
-                        rs["cust_cd2"].ToString(),
-                        rs["cust_cd3"].ToString(),
-                        rs["cust_cd4"].ToString(),
-                        rs["cust_cd5"].ToString(),
-                        rs["cust_cd6"].ToString(),
-                        rs["cust_cd7"].ToString()));
+                        rs["cust_cd1"] as string,
+                        rs["cust_cd2"] as string,
+                        rs["cust_cd3"] as string,
+                        rs["cust_cd4"] as string,
+                        rs["cust_cd5"] as string,
+                        rs["cust_cd6"] as string,
+                        rs["cust_cd7"] as string));
                 }
                 rs.Close();
                 return lst;
@@ -869,7 +869,7 @@ namespace androservice
                         Convert.ToDateTime(rs["inv_dt"]),
                         Convert.ToDateTime(rs["due_dt"]),
                         rs["manual_no"].ToString(),
-                        Convert.ToDateTime(rs["received_dt"]),
+                        rs["received_dt"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(rs["received_dt"]),
                         Convert.ToBoolean(rs["isbooking"])));
                 }
                 rs.Close();
@@ -1406,7 +1406,7 @@ namespace androservice
                         rs["passwdgmail"].ToString(),
                         rs["gmail"].ToString(),
                         rs["salesman_sn"].ToString(),
-                        Convert.ToDateTime(rs["tab_dt"]),
+                        rs["tab_dt"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(rs["tab_dt"]),
                         rs["sim_number"].ToString()));
                 }
                 rs.Close();
@@ -1467,7 +1467,7 @@ namespace androservice
                         Convert.ToDateTime(rs["inv_dt"]),
                         Convert.ToDateTime(rs["due_dt"]),
                         rs["manual_no"].ToString(),
-                        Convert.ToDateTime(rs["received_dt"]),
+                        rs["received_dt"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(rs["received_dt"]),
                         Convert.ToBoolean(rs["isbooking"]),
                         ConnectionManager.IsNull(rs["balance_current"])));
                 }
