@@ -4,23 +4,33 @@ using System.Data.SqlClient;
 public partial class TabletBusiness
 {
     /// <summary>
-    /// Runs sSQL as text on the shared connection and returns the first column of the last row
-    /// read. Returns "" when no rows come back.
+    /// Runs sSQL as text on the shared connection, holding its lock, and returns the first column
+    /// of the last row read. Returns "" when no rows come back.
     /// </summary>
     public string vLookUp(string sSQL)
     {
         string sValue = "";
         SqlDataReader dr = null;
         SqlCommand cmd = new SqlCommand();
-        cmd.Connection = ConnectionManager.getConnection();
-        cmd.CommandText = sSQL;
-        cmd.CommandType = CommandType.Text;
-        dr = cmd.ExecuteReader();
-        while (dr.Read())
+        lock (ConnectionManager.oLock)
         {
-            sValue = dr[0].ToString();
+            try
+            {
+                cmd.Connection = ConnectionManager.getConnection();
+                cmd.CommandText = sSQL;
+                cmd.CommandType = CommandType.Text;
+                dr = cmd.ExecuteReader();
+                while (dr.Read())
+                {
+                    sValue = dr[0].ToString();
+                }
+            }
+            finally
+            {
+                if (dr != null) dr.Close();
+                cmd.Dispose();
+            }
         }
-        dr.Close();
         return sValue;
     }
 }

@@ -15,6 +15,11 @@ namespace System.Data.SqlClient
             set { cnn.ConnectionString = value; }
         }
 
+        public ConnectionState State
+        {
+            get { return cnn.State; }
+        }
+
         public void Open()
         {
             cnn.Open();
@@ -26,7 +31,7 @@ namespace System.Data.SqlClient
         }
     }
 
-    public class SqlCommand
+    public class SqlCommand : IDisposable
     {
         protected MySqlCommand cmd = new MySqlCommand();
         protected SqlConnection _connection;
@@ -67,6 +72,11 @@ namespace System.Data.SqlClient
         public SqlDataReader ExecuteReader(CommandBehavior behavior)
         {
             return new SqlDataReader(cmd.ExecuteReader(behavior));
+        }
+
+        public void Dispose()
+        {
+            cmd.Dispose();
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using androservice;
 using Xunit;
 
@@ -44,6 +45,18 @@ public class DeviceTests : IDisposable
         Assert.Equal("T_9.9", svc.fn_getversion());
         Assert.Equal("3.1", svc.fn_GetAndroidVersion("T_IMEI1"));
         Assert.True((svc.fn_GetSystemDate("T_IMEI1") - DateTime.Now).Duration() < TimeSpan.FromMinutes(1));
+    }
+
+    [Fact]
+    public void LookUpsShareOneConnectionSafelyAndReopenItAfterADrop()
+    {
+        db.Row("ttablet_version", new { app_version = "T_9.9" });
+        db.Made("terror_log", "err_source", "ssBack");
+        Parallel.For(0, 200, new ParallelOptions { MaxDegreeOfParallelism = 8 }, i => Assert.Equal("T_9.9", svc.fn_getversion()));
+
+        db.Exec("kill @p0", Convert.ToInt64(new TabletBusiness().vLookUp("select connection_id()")));
+        Record.Exception(() => svc.ssBack());
+        Assert.Equal("T_9.9", svc.fn_getversion());
     }
 
     [Fact]
