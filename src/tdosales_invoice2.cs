@@ -32,7 +32,7 @@ using System.Runtime.Serialization;
 
         private bool _isbooking;
 
-        private double _balance_curent;
+        private double _balance_current;
 
         /// <summary>
         /// Three DateTime arguments (dtInv, dtDue, dtreceived) and three doubles (dBalance,
@@ -61,14 +61,13 @@ using System.Runtime.Serialization;
         }
 
         /// <summary>
-        /// The contract member name is balance_current, though the backing field is spelled
-        /// _balance_curent; clients bind to the property name.
+        /// The contract member name is balance_current; clients bind to the property name.
         /// </summary>
         [DataMember()]
         public double balance_current
         {
-            get { return _balance_curent; }
-            set { _balance_curent = value; }
+            get { return _balance_current; }
+            set { _balance_current = value; }
         }
         [DataMember()]
         public bool isbooking

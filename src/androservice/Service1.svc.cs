@@ -1091,7 +1091,7 @@ namespace androservice
             {
                 List<cArrayList> arr = new List<cArrayList>();
                 arr.Add(new cArrayList("@imei", imei));
-                bll.vGetTabDiscoutnCustomer(arr, ref rs);
+                bll.vGetTabDiscountCustomer(arr, ref rs);
                 while (rs.Read())
                 {
                     lst.Add(new tdiscount_customer(rs["disc_cd"].ToString(), rs["cust_cd"].ToString()));
