@@ -24,7 +24,7 @@ public static class ConnectionManager
         if (cnn==null || cnn.State != ConnectionState.Open)
         {
         cnn = new SqlConnection();
-        cnn.ConnectionString = ConfigurationManager.ConnectionStrings["connstr"].ConnectionString.ToString();
+        cnn.ConnectionString = ConfigurationManager.ConnectionStrings["connstr"].ConnectionString;
         cnn.Open();
         }
         return cnn;
